@@ -793,6 +793,7 @@ namespace RFID_Utility
 			TopTreeNode.ImageIndex = Image_I;
 			TopTreeNode.SelectedImageIndex = Image_I;
 			TopTreeNode.Tag = Create_TN_Tag(306, 2, 1, b, 255, 255, 255, 136, 6, 0, 4, 1, 0, 0, 1);
+			TopTreeNode.ContextMenuStrip = ObjCMS;
 			short[] TabStr = new short[2];
 			TabStr[0] = 92;
 			TabStr[1] = 235;
