@@ -161,7 +161,7 @@ namespace RFID_Utility.Tests
 			Assert.Equal(new short[] { 1316, 1290, 1320, 1340, 1370, 1400 }, Tabs(TagTypes.Nodes[1]));
 			Assert.Equal(new short[] { 1490, 1540, 1580, 1500 }, Tabs(TagTypes.Nodes[2]));
 			Assert.Equal(new short[] { 1460, 1610, 1620, 1650, 1680 }, Tabs(TagTypes.Nodes[3]));
-			Assert.Equal(new byte[] { 1, 3, 3, 4, 255 }.Take(4), ((MyFunction.SetTagArray)TagTypes.Nodes[3].Nodes[4].Tag).TN_Place);
+			Assert.Equal(new byte[] { 1, 3, 3, 4 }, ((MyFunction.SetTagArray)TagTypes.Nodes[3].Nodes[4].Tag).TN_Place);
 		}
 
 		[Fact]
