@@ -718,8 +718,8 @@ namespace RFID_Utility
 			// need both a nonzero 103 value and MyAutoRun_Type above 1.
 			if (MyFunction.SetTabParameter[1, 103] > 0 && MyFunction.MyAutoRun_Type > 1)
 			{
-				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[402], 1, Create_TN_Tag(406, 2, 1, 1, 0, 255, 255, 1006, 6, 0, 6, 2, 0, 0, 255), 1, 0);
-				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[403], 1, Create_TN_Tag(407, 2, 1, 1, 1, 255, 255, 1008, 6, 0, 6, 2, 1, 0, 255), 1, 1);
+				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[402], 1, Create_TN_Tag(406, 3, 1, 1, 0, 255, 255, 1006, 6, 0, 6, 2, 0, 0, 255), 1, 0);
+				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[403], 1, Create_TN_Tag(407, 3, 1, 1, 1, 255, 255, 1008, 6, 0, 6, 2, 1, 0, 255), 1, 1);
 			}
 			AddObj_TreeNode(TopTreeNode, ObjCMS, 2, MyFunction.LanguageCollectStr[133], 0, Create_TN_Tag(297, 2, 1, 2, 255, 255, 255, 11002, 2, 0, 0, 255, 255, 255, 255));
 			// Copies the current value of SetTabParameter[1, 100] into the node's
@@ -1119,7 +1119,7 @@ namespace RFID_Utility
 					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[111], Image_I, Create_TN_Tag(279, 3, 2, 2, Index, 255, 255, 0, 6, 0, 2, 1, 0, 0, 1), 2, Index);
 					Index = (byte)(Index + 1);
 					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[269], Image_I, Create_TN_Tag(458, 3, 2, 2, Index, 255, 255, 1956, 6, 0, 2, 1, 0, 0, 1), 2, Index);
-					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[108], Image_I, Create_TN_Tag(460, 4, 2, 2, Index, 1, 255, 55, 6, 0, 6, 3, 4, 0, 3), 2, Index, 0);
+					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[108], Image_I, Create_TN_Tag(460, 4, 2, 2, Index, 0, 255, 55, 6, 0, 6, 3, 4, 0, 3), 2, Index, 0);
 					Index = (byte)(Index + 1);
 				}
 				// Values 2, 4 and 6 add a group with three fixed children: 61, 62 and 63.
