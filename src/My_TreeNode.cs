@@ -9,7 +9,6 @@
  * while building, so later branches see the adjusted value.
  */
 using System.Windows.Forms;
-using Microsoft.VisualBasic;
 using System;
 
 namespace RFID_Utility
@@ -740,7 +739,7 @@ namespace RFID_Utility
 			// The tag-type subtrees are added only when NameTagS is true, one per flag 110 to 113
 			// that equals 1, in the fixed order 14443A, 15693, 14443B, NFC. A disabled type leaves
 			// no gap, so later types take the earlier positions under child 3.
-			if (MyFunction.NameTagS == true)
+			if (MyFunction.NameTagS)
 			{
 				if (MyFunction.SetTabParameter[1, 110] == 1)
 					Create_TN_SelectTag14443A(ObjTree, ObjCMS);
@@ -937,13 +936,13 @@ namespace RFID_Utility
 				Image_I = (short)(MyFunction.SourceTableLoad + 1);
 			// IsNew_Read changes only the last InputStructure byte of the 100 node and of the 115
 			// node below it. Positions and captions stay the same.
-			if (MyFunction.IsNew_Read == true)
+			if (MyFunction.IsNew_Read)
 				AddObj_TreeNode(TopTreeNode, ObjCMS, 0, MyFunction.LanguageCollectStr[129], Image_I, Create_TN_Tag(293, 2, 1, 0, 255, 255, 255, 100, 6, 0, 4, 1, 0, 0, 2));
 			else
 				AddObj_TreeNode(TopTreeNode, ObjCMS, 0, MyFunction.LanguageCollectStr[129], Image_I, Create_TN_Tag(293, 2, 1, 0, 255, 255, 255, 100, 6, 0, 4, 1, 0, 0, 1));
 			AddObj_TreeNode(TopTreeNode, ObjCMS, 1, MyFunction.LanguageCollectStr[130], Image_I, Create_TN_Tag(294, 2, 1, 1, 255, 255, 255, 101, 6, 0, 4, 1, 0, 0, 1));
 			AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[404], Image_I, Create_TN_Tag(408, 3, 1, 1, 0, 255, 255, 114, 6, 0, 3, 1, 0, 0, 3), 1, 0);
-			if (MyFunction.IsNew_Read == true)
+			if (MyFunction.IsNew_Read)
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[405], Image_I, Create_TN_Tag(409, 3, 1, 1, 1, 255, 255, 115, 6, 0, 3, 1, 1, 0, 2), 1, 1);
 			else
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[405], Image_I, Create_TN_Tag(409, 3, 1, 1, 1, 255, 255, 115, 6, 0, 3, 1, 1, 0, 1), 1, 1);
@@ -980,7 +979,7 @@ namespace RFID_Utility
 			// Index is the position of the last group. It is 3, or 4 when the group of four icon-1
 			// nodes is added because SetTabParameter[1, 103] is not 1.
 			byte Index = 3;
-			if (!(MyFunction.SetTabParameter[1, 103] == 1))
+			if (MyFunction.SetTabParameter[1, 103] != 1)
 			{
 				AddObj_TreeNode(TopTreeNode, ObjCMS, 3, MyFunction.LanguageCollectStr[94], 0, Create_TN_Tag(388, 2, 1, 3, 255, 255, 255, 11008, 2, 0, 0, 255, 255, 255, 255));
 				short[] TabStr = new short[2];
@@ -1063,7 +1062,7 @@ namespace RFID_Utility
 				{
 					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[109], 0, Create_TN_Tag(434, 3, 2, 2, Index, 255, 255, 12003, 2, 0, 0, 255, 255, 255, 255), 2, Index);
 					byte Index2 = 0;
-					if (!(MyFunction.SetTabParameter[1, 60] == 6))
+					if (MyFunction.SetTabParameter[1, 60] != 6)
 					{
 						AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[110], Image_I, Create_TN_Tag(278, 4, 2, 2, Index, 0, 255, 11, 6, 0, 5, 16, 2, 32, 127), 2, Index, Index2);
 						Index2 = (byte)(Index2 + 1);
@@ -1091,7 +1090,7 @@ namespace RFID_Utility
 							Index2 = (byte)(Index2 + 1);
 						}
 					}
-					if (MyFunction.WriteTagS == true)
+					if (MyFunction.WriteTagS)
 					{
 						AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[74], Image_I, Create_TN_Tag(74, 4, 2, 2, Index, Index2, 255, 90, 6, 0, 5, 20, 3, 48, 70), 2, Index, Index2);
 						Index2 = (byte)(Index2 + 1);
@@ -1102,7 +1101,7 @@ namespace RFID_Utility
 					// The 1862 and 1875 nodes use icon 5 and only two InputStructure bytes. Their
 					// TabIndex is below 1960, so they are still recorded in MyAutoRun and get the
 					// context menu.
-					if (RFID_Utility.Properties.Settings.Default.My_RunRFID == 1)
+					if (Properties.Settings.Default.My_RunRFID == 1)
 					{
 						AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[444], 5, Create_TN_Tag(442, 4, 2, 2, Index, Index2, 255, 1862, 2, 0, 0, 255, 255, 255, 255), 2, Index, Index2);
 						Index2 = (byte)(Index2 + 1);
@@ -1137,7 +1136,7 @@ namespace RFID_Utility
 				{
 					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[117], Image_I, Create_TN_Tag(284, 3, 2, 2, Index, 255, 255, 64, 6, 0, 4, 1, 0, 0, 10), 2, Index);
 					Index = (byte)(Index + 1);
-					if (!(MyFunction.SetTabParameter[1, 60] == 6))
+					if (MyFunction.SetTabParameter[1, 60] != 6)
 					{
 						AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[118], Image_I, Create_TN_Tag(285, 3, 2, 2, Index, 255, 255, 65, 6, 0, 4, 1, 0, 0, 5), 2, Index);
 						Index = (byte)(Index + 1);
@@ -1147,7 +1146,7 @@ namespace RFID_Utility
 				{
 					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[117], Image_I, Create_TN_Tag(284, 3, 2, 2, Index, 255, 255, 64, 6, 0, 3, 1, 0, 0, 255), 2, Index);
 					Index = (byte)(Index + 1);
-					if (!(MyFunction.SetTabParameter[1, 60] == 6))
+					if (MyFunction.SetTabParameter[1, 60] != 6)
 					{
 						AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[118], Image_I, Create_TN_Tag(285, 3, 2, 2, Index, 255, 255, 65, 6, 0, 3, 1, 0, 0, 255), 2, Index);
 						Index = (byte)(Index + 1);
@@ -1204,7 +1203,7 @@ namespace RFID_Utility
 			MyFunction.MyAutoTotalRun = 0;
 			// My_RunRFID == 2 selects Create_TN_RFID_UHF; any other value, including 1, uses
 			// Create_TN_RFID.
-			if (RFID_Utility.Properties.Settings.Default.My_RunRFID == 2)
+			if (Properties.Settings.Default.My_RunRFID == 2)
 				Create_TN_RFID_UHF(ObjTree, ObjCMS);
 			else
 				Create_TN_RFID(ObjTree, ObjCMS);
