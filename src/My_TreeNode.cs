@@ -60,7 +60,7 @@ namespace RFID_Utility
 				// Writes at the current count and then increments it, so MyAutoRun must have room
 				// for every recorded node of one build.
 				MyFunction.MyAutoRun[MyFunction.MyAutoTotalRun] = TabIndex;
-				MyFunction.MyAutoTotalRun = (short)(MyFunction.MyAutoTotalRun + 1);
+				MyFunction.MyAutoTotalRun++;
 			}
 			// Same copy scheme as TN_Place, with at most six bytes. The group and root nodes pass
 			// InputS_Len 2 or 3 and so keep only their leading zero bytes.
@@ -207,7 +207,7 @@ namespace RFID_Utility
 						break;
 					if (Index < 17)
 						TabStr = TabStr + ",";
-					SecondIndex = (byte)(SecondIndex + 1);
+					SecondIndex++;
 				}
 			}
 			// SecondIndex counts the set digits. When all 17 are set, the list is replaced by the
@@ -351,7 +351,7 @@ namespace RFID_Utility
 				// Example: with bRunSetAdvanced = 1 this node is child 0, and the sections that
 				// follow land at 1 to 5; with it 0 they land at 0 to 4.
 				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[162], Image_I, Create_TN_Tag(304, 4, 1, 3, 1, 0, 255, 1316, 6, 0, 6, 3, 5, 0, 70));
-				Index = (byte)(Index + 1);
+				Index++;
 			}
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[175], Image_Top, Create_TN_Tag(301, 4, 1, 3, 1, Index, 255, 1290, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 1290] == 1)
@@ -372,13 +372,13 @@ namespace RFID_Utility
 			}
 			// Index advances after every section, whether or not its flag was set, because the
 			// section node itself is always added.
-			Index = (byte)(Index + 1);
+			Index++;
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[176], Image_Top, Create_TN_Tag(301, 4, 1, 3, 1, Index, 255, 1320, 6, 0, 2, 1, 1, 0, 1));
 			// The 1320 section only ever gets the first settings grandchild and has no block
 			// nodes.
 			if (MyFunction.SetTabParameter[1, 1320] == 1)
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[159], Image_I, Create_TN_Tag(302, 5, 1, 3, 1, Index, 0, 1321, 6, 0, 5, 10, 2, 32, 127), Index, 0);
-			Index = (byte)(Index + 1);
+			Index++;
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[177], Image_Top, Create_TN_Tag(301, 4, 1, 3, 1, Index, 255, 1340, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 1340] == 1)
 			{
@@ -393,7 +393,7 @@ namespace RFID_Utility
 					}
 				}
 			}
-			Index = (byte)(Index + 1);
+			Index++;
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[178], Image_Top, Create_TN_Tag(301, 4, 1, 3, 1, Index, 255, 1370, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 1370] == 1)
 			{
@@ -408,7 +408,7 @@ namespace RFID_Utility
 					}
 				}
 			}
-			Index = (byte)(Index + 1);
+			Index++;
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[179], Image_Top, Create_TN_Tag(301, 4, 1, 3, 1, Index, 255, 1400, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 1400] == 1)
 			{
@@ -451,7 +451,7 @@ namespace RFID_Utility
 			{
 				// The literal 0 equals Index at this point, since nothing has been added yet.
 				AddObj_TreeNode(TopTreeNode, ObjCMS, 0, MyFunction.LanguageCollectStr[162], Image_I, Create_TN_Tag(304, 4, 1, 3, 2, 0, 255, 1490, 6, 0, 6, 3, 6, 0, 70));
-				Index = (byte)(Index + 1);
+				Index++;
 			}
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[180], Image_Top, Create_TN_Tag(301, 4, 1, 3, 2, Index, 255, 1540, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 1540] == 1)
@@ -467,7 +467,7 @@ namespace RFID_Utility
 					}
 				}
 			}
-			Index = (byte)(Index + 1);
+			Index++;
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[181], Image_Top, Create_TN_Tag(301, 4, 1, 3, 2, Index, 255, 1580, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 1580] == 1)
 			{
@@ -482,7 +482,7 @@ namespace RFID_Utility
 					}
 				}
 			}
-			Index = (byte)(Index + 1);
+			Index++;
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[182], Image_Top, Create_TN_Tag(301, 4, 1, 3, 2, Index, 255, 1500, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 1500] == 1)
 			{
@@ -540,7 +540,7 @@ namespace RFID_Utility
 			if (MyFunction.bRunSetAdvanced == 1)
 			{
 				AddObj_TreeNode(TopTreeNode, ObjCMS, 1, MyFunction.LanguageCollectStr[163], Image_I, Create_TN_Tag(304, 4, 1, 3, 3, 1, 255, 1610, 6, 0, 6, 3, 7, 0, 70));
-				Index2 = (byte)(Index2 + 1);
+				Index2++;
 			}
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index2, MyFunction.LanguageCollectStr[184], Index, Create_TN_Tag(301, 4, 1, 3, 3, Index2, 255, 1620, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 1620] == 1)
@@ -556,7 +556,7 @@ namespace RFID_Utility
 					}
 				}
 			}
-			Index2 = (byte)(Index2 + 1);
+			Index2++;
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index2, MyFunction.LanguageCollectStr[185], Index, Create_TN_Tag(301, 4, 1, 3, 3, Index2, 255, 1650, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 1650] == 1)
 			{
@@ -571,7 +571,7 @@ namespace RFID_Utility
 					}
 				}
 			}
-			Index2 = (byte)(Index2 + 1);
+			Index2++;
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index2, MyFunction.LanguageCollectStr[186], Index, Create_TN_Tag(301, 4, 1, 3, 3, Index2, 255, 1680, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 1680] == 1)
 			{
@@ -611,26 +611,26 @@ namespace RFID_Utility
 			if (MyFunction.MyAutoRun_Type != 0)
 			{
 				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[451], Image_I, Create_TN_Tag(453, 3, 1, 4, Index, 255, 255, 1920, 6, 0, 6, 16, 9, 0, 255));
-				Index = (byte)(Index + 1);
+				Index++;
 			}
 			// Each pair is a switch node plus one settings child, which appears only when the
 			// switch's parameter is 1. The child always goes at position 0 of its switch.
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[142], Image_I, Create_TN_Tag(307, 3, 1, 4, Index, 255, 255, 130, 6, 0, 2, 1, 0, 0, 1));
 			if (MyFunction.SetTabParameter[1, 130] == 1)
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[143], Image_I, Create_TN_Tag(307, 4, 1, 4, Index, 0, 255, 131, 6, 0, 2, 1, 0, 0, 1), Index, 0);
-			Index = (byte)(Index + 1);
+			Index++;
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[144], Image_I, Create_TN_Tag(307, 3, 1, 4, Index, 255, 255, 132, 6, 0, 2, 1, 0, 0, 1));
 			if (MyFunction.SetTabParameter[1, 132] == 1)
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[145], Image_I, Create_TN_Tag(307, 4, 1, 4, Index, 0, 255, 133, 6, 0, 2, 1, 0, 0, 1), Index, 0);
-			Index = (byte)(Index + 1);
+			Index++;
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[148], Image_I, Create_TN_Tag(307, 3, 1, 4, Index, 255, 255, 140, 6, 0, 2, 1, 0, 0, 1));
 			if (MyFunction.SetTabParameter[1, 140] == 1)
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[149], Image_I, Create_TN_Tag(307, 4, 1, 4, Index, 0, 255, 141, 6, 0, 2, 1, 0, 0, 1), Index, 0);
-			Index = (byte)(Index + 1);
+			Index++;
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[150], Image_I, Create_TN_Tag(307, 3, 1, 4, Index, 255, 255, 142, 6, 0, 2, 1, 0, 0, 1));
 			if (MyFunction.SetTabParameter[1, 142] == 1)
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[151], Image_I, Create_TN_Tag(307, 4, 1, 4, Index, 0, 255, 143, 6, 0, 2, 1, 0, 0, 1), Index, 0);
-			Index = (byte)(Index + 1);
+			Index++;
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[146], Image_I, Create_TN_Tag(307, 3, 1, 4, Index, 255, 255, 134, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 134] == 1)
 			{
@@ -640,7 +640,7 @@ namespace RFID_Utility
 				if (MyFunction.MyAutoRun_Type != 0)
 					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[448], Image_I, Create_TN_Tag(455, 4, 1, 4, Index, 1, 255, 1954, 6, 0, 2, 1, 0, 0, 1), Index, 1);
 			}
-			Index = (byte)(Index + 1);
+			Index++;
 			// The block section needs SetTabParameter[1, 101] == 0, a nonzero SetTabParameter[1,
 			// 103] and SetTabParameter[1, 100] below 2. Index moves on only inside this test, so
 			// no position is left empty when the section is absent.
@@ -671,7 +671,7 @@ namespace RFID_Utility
 						AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[457], Image_I, Create_TN_Tag(446, 4, 1, 4, Index, 0, 255, 164, 6, 0, 2, 1, 0, 0, 1), Index, 0);
 						AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[456], Image_I, Create_TN_Tag(446, 4, 1, 4, Index, 1, 255, 165, 6, 0, 2, 1, 0, 0, 1), Index, 1);
 					}
-					Index = (byte)(Index + 1);
+					Index++;
 				}
 			}
 			// The 190 node needs SetTabParameter[1, 103] == 0 and SetTabParameter[1, 100] not
@@ -680,7 +680,7 @@ namespace RFID_Utility
 			if (MyFunction.SetTabParameter[1, 103] == 0 && MyFunction.SetTabParameter[1, 100] != 1)
 			{
 				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[157], Image_I, Create_TN_Tag(309, 3, 1, 4, Index, 255, 255, 190, 6, 0, 2, 1, 0, 0, 1));
-				Index = (byte)(Index + 1);
+				Index++;
 			}
 			if (MyFunction.MyAutoRun_Type != 0)
 				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[452], Image_I, Create_TN_Tag(454, 3, 1, 4, Index, 255, 255, 1937, 6, 0, 6, 16, 9, 0, 255));
@@ -799,7 +799,7 @@ namespace RFID_Utility
 			// The 166 node is always first, at position 0, followed by the 130 and 140 pairs at 1
 			// and 2.
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(446, 3, 1, b, Index, 255, 255, 166, 6, 0, 2, 1, 0, 0, 1));
-			Index = (byte)(Index + 1);
+			Index++;
 			TabStr[0] = 142;
 			TabStr[1] = 92;
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(415, 3, 1, b, Index, 255, 255, 130, 6, 0, 2, 1, 0, 0, 1));
@@ -809,7 +809,7 @@ namespace RFID_Utility
 				TabStr[1] = 93;
 				AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(416, 4, 1, b, Index, 0, 255, 131, 6, 0, 2, 1, 0, 0, 1), Index, 0);
 			}
-			Index = (byte)(Index + 1);
+			Index++;
 			TabStr[0] = 86;
 			TabStr[1] = 92;
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(417, 3, 1, b, Index, 255, 255, 140, 6, 0, 2, 1, 0, 0, 1));
@@ -819,7 +819,7 @@ namespace RFID_Utility
 				TabStr[1] = 93;
 				AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(418, 4, 1, b, Index, 0, 255, 141, 6, 0, 2, 1, 0, 0, 1), Index, 0);
 			}
-			Index = (byte)(Index + 1);
+			Index++;
 			// Values 0 and 2 of parameter 103 add the 132 and 134 pairs, each taking one position.
 			if (MyFunction.SetTabParameter[1, 103] == 0 || MyFunction.SetTabParameter[1, 103] == 2)
 			{
@@ -832,7 +832,7 @@ namespace RFID_Utility
 					TabStr[1] = 93;
 					AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(420, 4, 1, b, Index, 0, 255, 133, 6, 0, 2, 1, 0, 0, 1), Index, 0);
 				}
-				Index = (byte)(Index + 1);
+				Index++;
 				TabStr[0] = 88;
 				TabStr[1] = 92;
 				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(421, 3, 1, b, Index, 255, 255, 134, 6, 0, 2, 1, 1, 0, 1));
@@ -842,7 +842,7 @@ namespace RFID_Utility
 					TabStr[1] = 93;
 					AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(422, 4, 1, b, Index, 0, 255, 135, 6, 0, 2, 1, 0, 0, 1), Index, 0);
 				}
-				Index = (byte)(Index + 1);
+				Index++;
 			}
 			if (MyFunction.SetTabParameter[1, 103] == 0 || MyFunction.SetTabParameter[1, 103] == 2)
 			{
@@ -855,7 +855,7 @@ namespace RFID_Utility
 					TabStr[1] = 93;
 					AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(424, 4, 1, b, Index, 0, 255, 161, 6, 0, 2, 1, 0, 0, 1), Index, 0);
 				}
-				Index = (byte)(Index + 1);
+				Index++;
 			}
 			// The 162 pair also needs SetTabParameter[1, 101] == 0 and the 210 flag set. In
 			// Create_TN_RFID_UHF, the 210 node itself is shown only under the same 103 values.
@@ -872,7 +872,7 @@ namespace RFID_Utility
 						TabStr[1] = 93;
 						AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(426, 4, 1, b, Index, 0, 255, 163, 6, 0, 2, 1, 0, 0, 1), Index, 0);
 					}
-					Index = (byte)(Index + 1);
+					Index++;
 				}
 			}
 			// The 137 pair appears for any nonzero 103 except 3, so the value 2 shows it together
@@ -890,7 +890,7 @@ namespace RFID_Utility
 					TabStr[1] = 93;
 					AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(428, 4, 1, b, Index, 0, 255, 138, 6, 0, 2, 1, 0, 0, 1), Index, 0);
 				}
-				Index = (byte)(Index + 1);
+				Index++;
 			}
 			// Values above 2 with 101 == 0 add the 164 pair and the 170 node, taking two positions
 			// in all.
@@ -905,9 +905,9 @@ namespace RFID_Utility
 					TabStr[1] = 93;
 					AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(430, 4, 1, b, Index, 0, 255, 165, 6, 0, 2, 1, 0, 0, 1), Index, 0);
 				}
-				Index = (byte)(Index + 1);
+				Index++;
 				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[412], Image_I, Create_TN_Tag(431, 3, 1, b, Index, 255, 255, 170, 6, 0, 2, 1, 0, 0, 1));
-				Index = (byte)(Index + 1);
+				Index++;
 			}
 			// The 190 node comes last and needs both 101 and 100 to be 0. Index is not advanced
 			// after it because nothing follows.
@@ -993,7 +993,7 @@ namespace RFID_Utility
 				TabStr[1] = 98;
 				AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), 1, Create_TN_Tag(391, 3, 1, 3, 2, 255, 255, 1777, 6, 0, 6, 5, 67, 0, 255), 3, 2);
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[97], 1, Create_TN_Tag(414, 3, 1, 3, 3, 255, 255, 155, 6, 0, 6, 18, 16, 0, 1), 3, 3);
-				Index = (byte)(Index + 1);
+				Index++;
 			}
 			// This group's position is also the second TN_Place byte of its tag and of its 148
 			// child's tag, so both follow the shift.
@@ -1043,7 +1043,7 @@ namespace RFID_Utility
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[107], Image_I, Create_TN_Tag(441, 4, 2, 2, 0, 0, 255, 52, 6, 0, 5, 1, 44, 32, 127), 2, 0, 0);
 				if (MyFunction.IsRun_RFID_Type == 1)
 					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[108], Image_I, Create_TN_Tag(277, 4, 2, 2, 0, 1, 255, 55, 6, 0, 6, 3, 4, 0, 3), 2, 0, 1);
-				Index = (byte)(Index + 1);
+				Index++;
 			}
 			else
 			{
@@ -1052,7 +1052,7 @@ namespace RFID_Utility
 				if (MyFunction.MyAutoRun_Type > 1 && MyFunction.IsRun_RFID_Type == 1)
 				{
 					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[107], Image_I, Create_TN_Tag(459, 3, 2, 2, Index, 255, 255, 52, 6, 0, 6, 1, 44, 0, 255), 2, Index);
-					Index = (byte)(Index + 1);
+					Index++;
 				}
 				// The group is added for values 4 to 7 of parameter 60, since the two tests
 				// together cover 4, 5, 6 and 7. Index2 numbers its children. Example: value 5 with
@@ -1065,17 +1065,17 @@ namespace RFID_Utility
 					if (MyFunction.SetTabParameter[1, 60] != 6)
 					{
 						AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[110], Image_I, Create_TN_Tag(278, 4, 2, 2, Index, 0, 255, 11, 6, 0, 5, 16, 2, 32, 127), 2, Index, Index2);
-						Index2 = (byte)(Index2 + 1);
+						Index2++;
 					}
 					if (MyFunction.SetTabParameter[1, 60] == 6)
 					{
 						AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[198], Image_I, Create_TN_Tag(435, 4, 2, 2, Index, Index2, 255, 1850, 6, 0, 5, 12, 3, 48, 70), 2, Index, Index2);
-						Index2 = (byte)(Index2 + 1);
+						Index2++;
 					}
 					if (MyFunction.SetTabParameter[1, 60] == 5 || MyFunction.SetTabParameter[1, 60] == 7)
 					{
 						AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[112], Image_I, Create_TN_Tag(280, 4, 2, 2, Index, Index2, 255, 2, 6, 0, 5, 8, 1, 48, 57), 2, Index, Index2);
-						Index2 = (byte)(Index2 + 1);
+						Index2++;
 					}
 					// The 28 node needs bRunSetAdvanced and bRunSetOccultation both 1 and
 					// parameter 60 equal to 4. Its 30 sibling follows only when SetTabParameter[1,
@@ -1083,19 +1083,19 @@ namespace RFID_Utility
 					if (MyFunction.bRunSetAdvanced == 1 && MyFunction.bRunSetOccultation == 1 && MyFunction.SetTabParameter[1, 60] == 4)
 					{
 						AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[242], Image_I, Create_TN_Tag(281, 4, 2, 2, Index, Index2, 255, 28, 6, 0, 4, 1, 2, 0, 2), 2, Index, Index2);
-						Index2 = (byte)(Index2 + 1);
+						Index2++;
 						if (MyFunction.SetTabParameter[1, 28] == 1)
 						{
 							AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[243], Image_I, Create_TN_Tag(281, 4, 2, 2, Index, Index2, 255, 30, 6, 0, 6, 20, 9, 0, 255), 2, Index, Index2);
-							Index2 = (byte)(Index2 + 1);
+							Index2++;
 						}
 					}
 					if (MyFunction.WriteTagS)
 					{
 						AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[74], Image_I, Create_TN_Tag(74, 4, 2, 2, Index, Index2, 255, 90, 6, 0, 5, 20, 3, 48, 70), 2, Index, Index2);
-						Index2 = (byte)(Index2 + 1);
+						Index2++;
 						AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[109], Image_I, Create_TN_Tag(74, 4, 2, 2, Index, Index2, 255, 119, 6, 0, 4, 1, 0, 0, 1), 2, Index, Index2);
-						Index2 = (byte)(Index2 + 1);
+						Index2++;
 					}
 
 					// The 1862 and 1875 nodes use icon 5 and only two InputStructure bytes. Their
@@ -1104,11 +1104,11 @@ namespace RFID_Utility
 					if (Properties.Settings.Default.My_RunRFID == 1)
 					{
 						AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[444], 5, Create_TN_Tag(442, 4, 2, 2, Index, Index2, 255, 1862, 2, 0, 0, 255, 255, 255, 255), 2, Index, Index2);
-						Index2 = (byte)(Index2 + 1);
+						Index2++;
 						AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[445], 5, Create_TN_Tag(443, 4, 2, 2, Index, Index2, 255, 1875, 2, 0, 0, 255, 255, 255, 255), 2, Index, Index2);
-						Index2 = (byte)(Index2 + 1);
+						Index2++;
 					}
-					Index = (byte)(Index + 1);
+					Index++;
 				}
 				// Two more children follow when parameter 60 is above 3, MyAutoRun_Type is above 1
 				// and IsRun_RFID_Type is 1: the TabIndex 0 node, and the 1956 node with a 55 child
@@ -1116,10 +1116,10 @@ namespace RFID_Utility
 				if (MyFunction.SetTabParameter[1, 60] > 3 && MyFunction.MyAutoRun_Type > 1 && MyFunction.IsRun_RFID_Type == 1)
 				{
 					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[111], Image_I, Create_TN_Tag(279, 3, 2, 2, Index, 255, 255, 0, 6, 0, 2, 1, 0, 0, 1), 2, Index);
-					Index = (byte)(Index + 1);
+					Index++;
 					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[269], Image_I, Create_TN_Tag(458, 3, 2, 2, Index, 255, 255, 1956, 6, 0, 2, 1, 0, 0, 1), 2, Index);
 					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[108], Image_I, Create_TN_Tag(460, 4, 2, 2, Index, 0, 255, 55, 6, 0, 6, 3, 4, 0, 3), 2, Index, 0);
-					Index = (byte)(Index + 1);
+					Index++;
 				}
 				// Values 2, 4 and 6 add a group with three fixed children: 61, 62 and 63.
 				if (MyFunction.SetTabParameter[1, 60] == 2 || MyFunction.SetTabParameter[1, 60] == 4 || MyFunction.SetTabParameter[1, 60] == 6)
@@ -1128,28 +1128,28 @@ namespace RFID_Utility
 					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[114], Image_I, Create_TN_Tag(282, 4, 2, 2, Index, 0, 255, 61, 6, 0, 4, 1, 0, 0, 23), 2, Index, 0);
 					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[115], Image_I, Create_TN_Tag(436, 4, 2, 2, Index, 1, 255, 62, 6, 0, 4, 1, 0, 0, 1), 2, Index, 1);
 					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[116], Image_I, Create_TN_Tag(437, 4, 2, 2, Index, 2, 255, 63, 6, 0, 4, 1, 0, 0, 2), 2, Index, 2);
-					Index = (byte)(Index + 1);
+					Index++;
 				}
 				// The InputStructure bytes of the 64 and 65 nodes depend on whether MyAutoRun_Type
 				// is below 3. The 65 node is left out when parameter 60 is 6.
 				if (MyFunction.MyAutoRun_Type < 3)
 				{
 					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[117], Image_I, Create_TN_Tag(284, 3, 2, 2, Index, 255, 255, 64, 6, 0, 4, 1, 0, 0, 10), 2, Index);
-					Index = (byte)(Index + 1);
+					Index++;
 					if (MyFunction.SetTabParameter[1, 60] != 6)
 					{
 						AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[118], Image_I, Create_TN_Tag(285, 3, 2, 2, Index, 255, 255, 65, 6, 0, 4, 1, 0, 0, 5), 2, Index);
-						Index = (byte)(Index + 1);
+						Index++;
 					}
 				}
 				else
 				{
 					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[117], Image_I, Create_TN_Tag(284, 3, 2, 2, Index, 255, 255, 64, 6, 0, 3, 1, 0, 0, 255), 2, Index);
-					Index = (byte)(Index + 1);
+					Index++;
 					if (MyFunction.SetTabParameter[1, 60] != 6)
 					{
 						AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[118], Image_I, Create_TN_Tag(285, 3, 2, 2, Index, 255, 255, 65, 6, 0, 3, 1, 0, 0, 255), 2, Index);
-						Index = (byte)(Index + 1);
+						Index++;
 					}
 				}
 				// The 66 node is always the last child of child 2, at whatever position Index has
