@@ -233,7 +233,7 @@ namespace RFID_Utility
 		private void Create_TN_SelectTag14443A(TreeView ObjTree, ContextMenuStrip ObjCMS)
 		{
 			short Image_I = 2;
-			short Index = 0;
+			short Image_Top = 0;
 			var TopTreeNode = new TreeNode(MyFunction.LanguageCollectStr[158] + MyFunction.LanguageCollectStr[137]);
 			TopTreeNode.ImageIndex = 0;
 			TopTreeNode.SelectedImageIndex = 0;
@@ -243,13 +243,13 @@ namespace RFID_Utility
 			// builder below derives it the same way.
 			if (MyFunction.SourceTableLoad > 1)
 				Image_I = (short)(MyFunction.SourceTableLoad + 1);
-			// Here Index is not a position but the icon of the five section nodes: 0 while
+			// Image_Top is the icon of the five section nodes: 0 while
 			// bRunSetOccultation is 0, otherwise the editable-node icon.
 			if (MyFunction.bRunSetOccultation == 0)
-				Index = 0;
+				Image_Top = 0;
 			else
-				Index = Image_I;
-			AddObj_TreeNode(TopTreeNode, ObjCMS, 0, MyFunction.LanguageCollectStr[170], Index, Create_TN_Tag(301, 4, 1, 3, 0, 0, 255, 220, 6, 0, 2, 1, 1, 0, 1));
+				Image_Top = Image_I;
+			AddObj_TreeNode(TopTreeNode, ObjCMS, 0, MyFunction.LanguageCollectStr[170], Image_Top, Create_TN_Tag(301, 4, 1, 3, 0, 0, 255, 220, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 220] == 1)
 			{
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[159], Image_I, Create_TN_Tag(302, 5, 1, 3, 0, 0, 0, 221, 6, 0, 5, 10, 2, 32, 127), 0, 0);
@@ -267,7 +267,7 @@ namespace RFID_Utility
 					}
 				}
 			}
-			AddObj_TreeNode(TopTreeNode, ObjCMS, 1, MyFunction.LanguageCollectStr[171], Index, Create_TN_Tag(301, 4, 1, 3, 0, 1, 255, 450, 6, 0, 2, 1, 1, 0, 1));
+			AddObj_TreeNode(TopTreeNode, ObjCMS, 1, MyFunction.LanguageCollectStr[171], Image_Top, Create_TN_Tag(301, 4, 1, 3, 0, 1, 255, 450, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 450] == 1)
 			{
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[159], Image_I, Create_TN_Tag(302, 5, 1, 3, 0, 1, 0, 451, 6, 0, 5, 10, 2, 32, 127), 1, 0);
@@ -281,7 +281,7 @@ namespace RFID_Utility
 					}
 				}
 			}
-			AddObj_TreeNode(TopTreeNode, ObjCMS, 2, MyFunction.LanguageCollectStr[172], Index, Create_TN_Tag(301, 4, 1, 3, 0, 2, 255, 1240, 6, 0, 2, 1, 1, 0, 1));
+			AddObj_TreeNode(TopTreeNode, ObjCMS, 2, MyFunction.LanguageCollectStr[172], Image_Top, Create_TN_Tag(301, 4, 1, 3, 0, 2, 255, 1240, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 1240] == 1)
 			{
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[159], Image_I, Create_TN_Tag(302, 5, 1, 3, 0, 2, 0, 1241, 6, 0, 5, 10, 2, 32, 127), 2, 0);
@@ -295,7 +295,7 @@ namespace RFID_Utility
 					}
 				}
 			}
-			AddObj_TreeNode(TopTreeNode, ObjCMS, 3, MyFunction.LanguageCollectStr[173], Index, Create_TN_Tag(301, 4, 1, 3, 0, 3, 255, 1270, 6, 0, 2, 1, 1, 0, 1));
+			AddObj_TreeNode(TopTreeNode, ObjCMS, 3, MyFunction.LanguageCollectStr[173], Image_Top, Create_TN_Tag(301, 4, 1, 3, 0, 3, 255, 1270, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 1270] == 1)
 			{
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[159], Image_I, Create_TN_Tag(302, 5, 1, 3, 0, 3, 0, 1271, 6, 0, 5, 10, 2, 32, 127), 3, 0);
@@ -304,7 +304,7 @@ namespace RFID_Utility
 				if (MyFunction.bRunSetAdvanced == 1 && MyFunction.bRunSetOccultation == 1)
 					AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[164], Image_I, Create_TN_Tag(304, 5, 1, 3, 0, 3, 1, 1264, 6, 0, 6, 5, 4, 0, 70), 3, 1);
 			}
-			AddObj_TreeNode(TopTreeNode, ObjCMS, 4, MyFunction.LanguageCollectStr[174], Index, Create_TN_Tag(301, 4, 1, 3, 0, 4, 255, 1010, 6, 0, 2, 1, 1, 0, 1));
+			AddObj_TreeNode(TopTreeNode, ObjCMS, 4, MyFunction.LanguageCollectStr[174], Image_Top, Create_TN_Tag(301, 4, 1, 3, 0, 4, 255, 1010, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 1010] == 1)
 			{
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[159], Image_I, Create_TN_Tag(302, 5, 1, 3, 0, 4, 0, 1011, 6, 0, 5, 10, 2, 32, 127), 4, 0);
@@ -340,7 +340,7 @@ namespace RFID_Utility
 			TopTreeNode.Tag = Create_TN_Tag(138, 3, 1, 3, 1, 255, 255, 11004, 2, 0, 0, 255, 255, 255, 255);
 			if (MyFunction.SourceTableLoad > 1)
 				Image_I = (short)(MyFunction.SourceTableLoad + 1);
-			// Image_Top, not Index, holds the section icon here: 0 while bRunSetOccultation is 0,
+			// Image_Top holds the section icon here too: 0 while bRunSetOccultation is 0,
 			// otherwise Image_I.
 			if (MyFunction.bRunSetOccultation == 0)
 				Image_Top = 0;
@@ -502,13 +502,13 @@ namespace RFID_Utility
 
 		/// <summary>
 		/// Builds the fourth tag-type subtree. It has one section at fixed position 0, then an
-		/// optional bRunSetAdvanced node at 1, then three more sections placed by Index2. Index
+		/// optional bRunSetAdvanced node at 1, then three more sections placed by Index2. Image_Top
 		/// holds the section icon, as in the 14443A builder.
 		/// </summary>
 		private void Create_TN_SelectTag_NFC(TreeView ObjTree, ContextMenuStrip ObjCMS)
 		{
 			short Image_I = 2;
-			short Index = 0;
+			short Image_Top = 0;
 			var TopTreeNode = new TreeNode(MyFunction.LanguageCollectStr[158] + MyFunction.LanguageCollectStr[140]);
 			TopTreeNode.ImageIndex = 0;
 			TopTreeNode.SelectedImageIndex = 0;
@@ -516,10 +516,10 @@ namespace RFID_Utility
 			if (MyFunction.SourceTableLoad > 1)
 				Image_I = (short)(MyFunction.SourceTableLoad + 1);
 			if (MyFunction.bRunSetOccultation == 0)
-				Index = 0;
+				Image_Top = 0;
 			else
-				Index = Image_I;
-			AddObj_TreeNode(TopTreeNode, ObjCMS, 0, MyFunction.LanguageCollectStr[183], Index, Create_TN_Tag(301, 4, 1, 3, 3, 0, 255, 1460, 6, 0, 2, 1, 1, 0, 1));
+				Image_Top = Image_I;
+			AddObj_TreeNode(TopTreeNode, ObjCMS, 0, MyFunction.LanguageCollectStr[183], Image_Top, Create_TN_Tag(301, 4, 1, 3, 3, 0, 255, 1460, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 1460] == 1)
 			{
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[159], Image_I, Create_TN_Tag(302, 5, 1, 3, 3, 0, 0, 1461, 6, 0, 5, 10, 2, 32, 127), 0, 0);
@@ -542,7 +542,7 @@ namespace RFID_Utility
 				AddObj_TreeNode(TopTreeNode, ObjCMS, 1, MyFunction.LanguageCollectStr[163], Image_I, Create_TN_Tag(304, 4, 1, 3, 3, 1, 255, 1610, 6, 0, 6, 3, 7, 0, 70));
 				Index2++;
 			}
-			AddObj_TreeNode(TopTreeNode, ObjCMS, Index2, MyFunction.LanguageCollectStr[184], Index, Create_TN_Tag(301, 4, 1, 3, 3, Index2, 255, 1620, 6, 0, 2, 1, 1, 0, 1));
+			AddObj_TreeNode(TopTreeNode, ObjCMS, Index2, MyFunction.LanguageCollectStr[184], Image_Top, Create_TN_Tag(301, 4, 1, 3, 3, Index2, 255, 1620, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 1620] == 1)
 			{
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[159], Image_I, Create_TN_Tag(302, 5, 1, 3, 3, Index2, 0, 1621, 6, 0, 5, 10, 2, 32, 127), Index2, 0);
@@ -557,7 +557,7 @@ namespace RFID_Utility
 				}
 			}
 			Index2++;
-			AddObj_TreeNode(TopTreeNode, ObjCMS, Index2, MyFunction.LanguageCollectStr[185], Index, Create_TN_Tag(301, 4, 1, 3, 3, Index2, 255, 1650, 6, 0, 2, 1, 1, 0, 1));
+			AddObj_TreeNode(TopTreeNode, ObjCMS, Index2, MyFunction.LanguageCollectStr[185], Image_Top, Create_TN_Tag(301, 4, 1, 3, 3, Index2, 255, 1650, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 1650] == 1)
 			{
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[159], Image_I, Create_TN_Tag(302, 5, 1, 3, 3, Index2, 0, 1651, 6, 0, 5, 10, 2, 32, 127), Index2, 0);
@@ -572,7 +572,7 @@ namespace RFID_Utility
 				}
 			}
 			Index2++;
-			AddObj_TreeNode(TopTreeNode, ObjCMS, Index2, MyFunction.LanguageCollectStr[186], Index, Create_TN_Tag(301, 4, 1, 3, 3, Index2, 255, 1680, 6, 0, 2, 1, 1, 0, 1));
+			AddObj_TreeNode(TopTreeNode, ObjCMS, Index2, MyFunction.LanguageCollectStr[186], Image_Top, Create_TN_Tag(301, 4, 1, 3, 3, Index2, 255, 1680, 6, 0, 2, 1, 1, 0, 1));
 			if (MyFunction.SetTabParameter[1, 1680] == 1)
 			{
 				AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[159], Image_I, Create_TN_Tag(302, 5, 1, 3, 3, Index2, 0, 1681, 6, 0, 5, 10, 2, 32, 127), Index2, 0);
@@ -777,47 +777,47 @@ namespace RFID_Utility
 		{
 			byte Index = 0;
 			var TopTreeNode = new TreeNode(MyFunction.LanguageCollectStr[141]);
-			byte b = 5;
+			byte Top_Place = 5;
 			short Image_I = 2;
-			// b is the position this subtree takes under the reader branch. Create_TN_RFID_UHF
+			// Top_Place is this subtree's position under the reader branch. Create_TN_RFID_UHF
 			// adds its fourth group only when SetTabParameter[1, 103] is not 1, so the subtree is
-			// child 4 when 103 is 1 and child 5 otherwise. b becomes the second TN_Place byte of
+			// child 4 when 103 is 1 and child 5 otherwise. Top_Place is the second TN_Place byte of
 			// every tag here.
 			if (MyFunction.SetTabParameter[1, 103] == 1)
-				b = 4;
+				Top_Place = 4;
 			if (MyFunction.SourceTableLoad > 1)
 				Image_I = (short)(MyFunction.SourceTableLoad + 1);
 			// Unlike the other top nodes, this one is editable: it uses Image_I and TabIndex 136,
 			// so it is recorded in MyAutoRun and gets the context menu.
 			TopTreeNode.ImageIndex = Image_I;
 			TopTreeNode.SelectedImageIndex = Image_I;
-			TopTreeNode.Tag = Create_TN_Tag(306, 2, 1, b, 255, 255, 255, 136, 6, 0, 4, 1, 0, 0, 1);
+			TopTreeNode.Tag = Create_TN_Tag(306, 2, 1, Top_Place, 255, 255, 255, 136, 6, 0, 4, 1, 0, 0, 1);
 			TopTreeNode.ContextMenuStrip = ObjCMS;
 			short[] TabStr = new short[2];
 			TabStr[0] = 92;
 			TabStr[1] = 235;
 			// The 166 node is always first, at position 0, followed by the 130 and 140 pairs at 1
 			// and 2.
-			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(446, 3, 1, b, Index, 255, 255, 166, 6, 0, 2, 1, 0, 0, 1));
+			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(446, 3, 1, Top_Place, Index, 255, 255, 166, 6, 0, 2, 1, 0, 0, 1));
 			Index++;
 			TabStr[0] = 142;
 			TabStr[1] = 92;
-			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(415, 3, 1, b, Index, 255, 255, 130, 6, 0, 2, 1, 0, 0, 1));
+			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(415, 3, 1, Top_Place, Index, 255, 255, 130, 6, 0, 2, 1, 0, 0, 1));
 			if (MyFunction.SetTabParameter[1, 130] == 1)
 			{
 				TabStr[0] = 142;
 				TabStr[1] = 93;
-				AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(416, 4, 1, b, Index, 0, 255, 131, 6, 0, 2, 1, 0, 0, 1), Index, 0);
+				AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(416, 4, 1, Top_Place, Index, 0, 255, 131, 6, 0, 2, 1, 0, 0, 1), Index, 0);
 			}
 			Index++;
 			TabStr[0] = 86;
 			TabStr[1] = 92;
-			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(417, 3, 1, b, Index, 255, 255, 140, 6, 0, 2, 1, 0, 0, 1));
+			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(417, 3, 1, Top_Place, Index, 255, 255, 140, 6, 0, 2, 1, 0, 0, 1));
 			if (MyFunction.SetTabParameter[1, 140] == 1)
 			{
 				TabStr[0] = 86;
 				TabStr[1] = 93;
-				AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(418, 4, 1, b, Index, 0, 255, 141, 6, 0, 2, 1, 0, 0, 1), Index, 0);
+				AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(418, 4, 1, Top_Place, Index, 0, 255, 141, 6, 0, 2, 1, 0, 0, 1), Index, 0);
 			}
 			Index++;
 			// Values 0 and 2 of parameter 103 add the 132 and 134 pairs, each taking one position.
@@ -825,22 +825,22 @@ namespace RFID_Utility
 			{
 				TabStr[0] = 87;
 				TabStr[1] = 92;
-				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(419, 3, 1, b, Index, 255, 255, 132, 6, 0, 2, 1, 0, 0, 1));
+				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(419, 3, 1, Top_Place, Index, 255, 255, 132, 6, 0, 2, 1, 0, 0, 1));
 				if (MyFunction.SetTabParameter[1, 132] == 1)
 				{
 					TabStr[0] = 87;
 					TabStr[1] = 93;
-					AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(420, 4, 1, b, Index, 0, 255, 133, 6, 0, 2, 1, 0, 0, 1), Index, 0);
+					AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(420, 4, 1, Top_Place, Index, 0, 255, 133, 6, 0, 2, 1, 0, 0, 1), Index, 0);
 				}
 				Index++;
 				TabStr[0] = 88;
 				TabStr[1] = 92;
-				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(421, 3, 1, b, Index, 255, 255, 134, 6, 0, 2, 1, 1, 0, 1));
+				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(421, 3, 1, Top_Place, Index, 255, 255, 134, 6, 0, 2, 1, 1, 0, 1));
 				if (MyFunction.SetTabParameter[1, 134] == 1)
 				{
 					TabStr[0] = 88;
 					TabStr[1] = 93;
-					AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(422, 4, 1, b, Index, 0, 255, 135, 6, 0, 2, 1, 0, 0, 1), Index, 0);
+					AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(422, 4, 1, Top_Place, Index, 0, 255, 135, 6, 0, 2, 1, 0, 0, 1), Index, 0);
 				}
 				Index++;
 			}
@@ -848,12 +848,12 @@ namespace RFID_Utility
 			{
 				TabStr[0] = 89;
 				TabStr[1] = 92;
-				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(423, 3, 1, b, Index, 255, 255, 160, 6, 0, 2, 1, 0, 0, 1));
+				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(423, 3, 1, Top_Place, Index, 255, 255, 160, 6, 0, 2, 1, 0, 0, 1));
 				if (MyFunction.SetTabParameter[1, 160] == 1)
 				{
 					TabStr[0] = 89;
 					TabStr[1] = 93;
-					AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(424, 4, 1, b, Index, 0, 255, 161, 6, 0, 2, 1, 0, 0, 1), Index, 0);
+					AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(424, 4, 1, Top_Place, Index, 0, 255, 161, 6, 0, 2, 1, 0, 0, 1), Index, 0);
 				}
 				Index++;
 			}
@@ -865,12 +865,12 @@ namespace RFID_Utility
 				{
 					TabStr[0] = 90;
 					TabStr[1] = 92;
-					AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(425, 3, 1, b, Index, 255, 255, 162, 6, 0, 2, 1, 0, 0, 1));
+					AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(425, 3, 1, Top_Place, Index, 255, 255, 162, 6, 0, 2, 1, 0, 0, 1));
 					if (MyFunction.SetTabParameter[1, 162] == 1)
 					{
 						TabStr[0] = 90;
 						TabStr[1] = 93;
-						AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(426, 4, 1, b, Index, 0, 255, 163, 6, 0, 2, 1, 0, 0, 1), Index, 0);
+						AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(426, 4, 1, Top_Place, Index, 0, 255, 163, 6, 0, 2, 1, 0, 0, 1), Index, 0);
 					}
 					Index++;
 				}
@@ -883,12 +883,12 @@ namespace RFID_Utility
 			{
 				TabStr[0] = 91;
 				TabStr[1] = 92;
-				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(427, 3, 1, b, Index, 255, 255, 137, 6, 0, 2, 1, 1, 0, 1));
+				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(427, 3, 1, Top_Place, Index, 255, 255, 137, 6, 0, 2, 1, 1, 0, 1));
 				if (MyFunction.SetTabParameter[1, 137] == 1)
 				{
 					TabStr[0] = 91;
 					TabStr[1] = 93;
-					AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(428, 4, 1, b, Index, 0, 255, 138, 6, 0, 2, 1, 0, 0, 1), Index, 0);
+					AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(428, 4, 1, Top_Place, Index, 0, 255, 138, 6, 0, 2, 1, 0, 0, 1), Index, 0);
 				}
 				Index++;
 			}
@@ -898,15 +898,15 @@ namespace RFID_Utility
 			{
 				TabStr[0] = 350;
 				TabStr[1] = 92;
-				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(429, 3, 1, b, Index, 255, 255, 164, 6, 0, 2, 1, 0, 0, 1));
+				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(429, 3, 1, Top_Place, Index, 255, 255, 164, 6, 0, 2, 1, 0, 0, 1));
 				if (MyFunction.SetTabParameter[1, 164] == 1)
 				{
 					TabStr[0] = 350;
 					TabStr[1] = 93;
-					AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(430, 4, 1, b, Index, 0, 255, 165, 6, 0, 2, 1, 0, 0, 1), Index, 0);
+					AddObj_TreeNode(TopTreeNode, ObjCMS, ShowTitleItem(TabStr, 2), Image_I, Create_TN_Tag(430, 4, 1, Top_Place, Index, 0, 255, 165, 6, 0, 2, 1, 0, 0, 1), Index, 0);
 				}
 				Index++;
-				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[412], Image_I, Create_TN_Tag(431, 3, 1, b, Index, 255, 255, 170, 6, 0, 2, 1, 0, 0, 1));
+				AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[412], Image_I, Create_TN_Tag(431, 3, 1, Top_Place, Index, 255, 255, 170, 6, 0, 2, 1, 0, 0, 1));
 				Index++;
 			}
 			// The 190 node comes last and needs both 101 and 100 to be 0. Index is not advanced
@@ -914,7 +914,7 @@ namespace RFID_Utility
 			if (MyFunction.SetTabParameter[1, 101] == 0)
 			{
 				if (MyFunction.SetTabParameter[1, 100] == 0)
-					AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[157], Image_I, Create_TN_Tag(309, 3, 1, b, Index, 255, 255, 190, 6, 0, 2, 1, 0, 0, 1));
+					AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[157], Image_I, Create_TN_Tag(309, 3, 1, Top_Place, Index, 255, 255, 190, 6, 0, 2, 1, 0, 0, 1));
 			}
 			ObjTree.Nodes[1].Nodes.Add(TopTreeNode);
 		}
@@ -1000,7 +1000,7 @@ namespace RFID_Utility
 			AddObj_TreeNode(TopTreeNode, ObjCMS, Index, MyFunction.LanguageCollectStr[352], 0, Create_TN_Tag(392, 2, 1, Index, 255, 255, 255, 11009, 2, 0, 0, 255, 255, 255, 255));
 			AddObj_TreeNode(TopTreeNode, ObjCMS, MyFunction.LanguageCollectStr[353], Image_I, Create_TN_Tag(392, 3, 1, Index, 0, 255, 255, 148, 6, 0, 4, 1, 5, 1, 5), Index, 0);
 			ObjTree.Nodes.Add(TopTreeNode);
-			// The output-format subtree is added after this branch, and its position byte b comes
+			// The output-format subtree follows this branch, and its position byte Top_Place comes
 			// from the same 103 test used above.
 			Create_TN_OutputFormat_UHF(ObjTree, ObjCMS);
 		}
