@@ -141,20 +141,20 @@ namespace RFID_Utility
 		private void AddObj_TreeNodeBlock(TreeNode TreeObj, ContextMenuStrip ObjCMS, string L_TabStr, short Image_I, MyFunction.SetTagArray TagTabI, short Obj_IndexA, short Obj_IndexB)
 		{
 			var TabList = "";
-			int sIndex;
+			int FlagCount;
 			int ParamIndex;
 			int Index;
 			// The number of flags scanned depends on the tag's own TabIndex: 40 for 468, 28 for
 			// 1310 and 16 for any other value. The calls in this class pass values such as 240,
 			// 470 or 1311, which take the 16-flag default.
 			if (TagTabI.TabIndex == 468)
-				sIndex = 40;
+				FlagCount = 40;
 			else if (TagTabI.TabIndex == 1310)
-				sIndex = 28;
+				FlagCount = 28;
 			else
-				sIndex = 16;
+				FlagCount = 16;
 			Index = 0;
-			while (Index < sIndex)
+			while (Index < FlagCount)
 			{
 				// For TabIndex 238 or 468 the flags sit 13 entries apart (Index * 12 + Index + 1 =
 				// 13 * Index + 1); otherwise they are consecutive. Example: TabIndex 240 reads
@@ -169,7 +169,7 @@ namespace RFID_Utility
 					TabList = TabList + Convert.ToString(Index, 16).PadLeft(2, '0').ToUpper();
 					// Only the last scanned position is written without a following comma. With 16
 					// flags, the list ends without a comma only when the flag at Index 15 is set.
-					if (Index < sIndex - 1)
+					if (Index < FlagCount - 1)
 						TabList = TabList + ",";
 				}
 				Index++;
@@ -193,7 +193,7 @@ namespace RFID_Utility
 			var TabStr = "";
 			byte CountTab;
 			byte Index;
-			byte SecondIndex = 0;
+			byte SetCount = 0;
 			for (CountTab = 0; CountTab <= 2; CountTab++)
 				TabList = TabList + Convert.ToString(MyFunction.SetTabParameter[1, TagTabI.TabIndex + CountTab], 2).PadLeft(8, '0');
 			for (Index = 0; Index <= 16; Index++)
@@ -202,18 +202,18 @@ namespace RFID_Utility
 				{
 					TabStr = TabStr + MyFunction.LanguageCollectStr[TagTabI.PointS + Index];
 					// For TabIndex 155 the scan stops at the first set digit without adding a
-					// comma. The caption then names one entry, and SecondIndex stays 0.
+					// comma. The caption then names one entry, and SetCount stays 0.
 					if (TagTabI.TabIndex == 155)
 						break;
 					if (Index < 17)
 						TabStr = TabStr + ",";
-					SecondIndex++;
+					SetCount++;
 				}
 			}
-			// SecondIndex counts the set digits. When all 17 are set, the list is replaced by the
+			// SetCount counts the set digits. When all 17 are set, the list is replaced by the
 			// single entry just before the range, LanguageCollectStr[PointS - 1]. With no set
 			// digit, the caption ends in " : " alone.
-			if (SecondIndex == 17)
+			if (SetCount == 17)
 				TabStr = MyFunction.LanguageCollectStr[TagTabI.PointS - 1];
 			TreeObj.Nodes[Obj_IndexA].Nodes.Add(L_TabStr + " : " + TabStr);
 			TreeObj.Nodes[Obj_IndexA].Nodes[Obj_IndexB].ImageIndex = Image_I;
