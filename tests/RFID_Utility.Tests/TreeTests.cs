@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using RFID_Utility;
 using RFID_Utility.Properties;
 using Xunit;
 
