@@ -11,14 +11,9 @@ using Xunit;
 
 namespace RFID_Utility.Tests
 {
-	public class TreeTests : IDisposable
+	public class TreeTests
 	{
 		public TreeTests()
-		{
-			Reset();
-		}
-
-		public void Dispose()
 		{
 			Reset();
 		}
